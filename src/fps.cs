@@ -19,6 +19,7 @@ public class fps : MonoBehaviour {
 		timeleft = updateInterval;  
 		enabled = false;
 		yield return new WaitForSeconds(1);
+		lastSample = Time.realtimeSinceStartup;
 		enabled = true;
 	}
 	
