@@ -17,8 +17,10 @@ shine.timeWait = shine.time = 1;
 var seconds = args.Length > 0 ? decimal.Parse(args[0]) : 3;
 var frames = args.Skip(1).Select(decimal.Parse).DefaultIfEmpty(0.02m).ToArray();
 decimal time = 0;
-for (int i = 0; time < seconds; time += frames[i++ % frames.Length]) {
-	Engine.Frame((float)frames[i % frames.Length]);
+for (int i = 0; time < seconds; i++) {
+	var frame = frames[i % frames.Length];
+	time += frame;
+	Engine.Frame((float)frame);
 	Console.WriteLine($"{Time.realtimeSinceStartup:F2}s 50x scale {text.transform.localScale.X:F2} height {text.transform.localPosition.Y:F2} alpha {fade.color.W:F2} gone {text.destroyed}"
 		+ $" | bubble {pulse.localScale.X:F2} | eye {eye.rotation.eulerAngles.X:F0} | fps {counter.fpsText.Text} avg {counter.averageFps:F1} | bar {bar.Value:F2} turn {bar.gameObject.transform.rotation.eulerAngles.Z:F0}");
 }
