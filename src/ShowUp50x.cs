@@ -15,6 +15,7 @@ public class ShowUp50x : MonoBehaviour {
 	}
 	
 	public virtual void DissMiss (){
+		Destroy(showTextRenerer.material);
 		Destroy(gameObject);
 	}
 	

@@ -48,6 +48,7 @@ public class MonoBehaviour : Component {
 	internal bool started;
 	public void Invoke(string methodName, float seconds) => Engine.At(seconds, () => Engine.Call(this, methodName));
 	public static void Destroy(GameObject obj) => Engine.doomed.Add(obj);
+	public static void Destroy(Material material) { } // no renderer here, so nothing to free
 }
 
 public static class Engine {
