@@ -4,8 +4,6 @@ using UnityEngine;
 public class ShowUp50x : MonoBehaviour {
     public GameObject showText;
     public Renderer showTextRenerer;
-    public ShowUp50x() {
-    }
     public virtual void  Start (){
 		AnimateScale.Do(showText, EZAnimation.ANIM_MODE.FromTo, new Vector3(1,1,1), new Vector3(1.2f,1.2f,1.2f), EZAnimation.sinusOut, 0.8f, 0, null, null);
 		// Position runs 1.0 s, longer than the 0.8 s scale and fade. Destroying on its completion

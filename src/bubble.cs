@@ -5,8 +5,6 @@ using UnityEngine;
 /// </summary>
 [System.Serializable]
 public class bubble : MonoBehaviour {
-    public bubble() {
-    }
     public virtual void  Awake (){
 		if (gameObject != null) AnimateScale.Do (gameObject, EZAnimation.ANIM_MODE.FromTo, new Vector3 (1.1f, 1.1f, 1.1f), new Vector3 (1, 1, 1),
     	                       EZAnimation.sinusInOut, -0.5f, 0.5f, null, null).pingPong = true;

@@ -3,8 +3,6 @@ using UnityEngine;
 [System.Serializable]
 public class eyeBlink : MonoBehaviour {
     public bool isAnim;
-    public eyeBlink() {
-    }
     /// <summary>
     /// Blink, Open1, Close2 and Open2 chain through completion callbacks into a looping double
     /// blink. Only Blink passes 2 where the others pass 0, which sets the pause between blinks.

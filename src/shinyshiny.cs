@@ -9,8 +9,6 @@ public class shinyshiny : MonoBehaviour {
     public bool isShiny;
     public bool isFirstShinyStep;
     public float timer;
-    public shinyshiny() {
-    }
     public virtual void  Start (){
 		isShiny = false;
 		isFirstShinyStep = true;
