@@ -25,8 +25,7 @@ public class fps : MonoBehaviour {
 	
 	public virtual void  Update (){
 		++frames;
-		float newSample;
-		newSample = Time.realtimeSinceStartup;
+		float newSample = Time.realtimeSinceStartup;
 		double deltaTime = newSample - lastSample;
 		lastSample = newSample;
 		timeleft = (float)(timeleft - deltaTime);
